@@ -352,7 +352,6 @@ namespace Android.Content.Res
 	[Flags]
 	public enum ScreenLayout
 	{
-		SizeUndefined = 0,
 		SizeSmall = 1,
 		SizeNormal = 2,
 		SizeLarge = 3,

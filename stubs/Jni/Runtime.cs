@@ -12,7 +12,6 @@ namespace Android.Runtime
 	{
 		DoNotTransfer = 0,
 		TransferLocalRef = 1,
-		TransferGlobalRef = 2,
 	}
 
 	public interface IJavaObject : IDisposable
@@ -23,10 +22,9 @@ namespace Android.Runtime
 	[AttributeUsage(AttributeTargets.All, AllowMultiple = false)]
 	public sealed class RegisterAttribute : Attribute
 	{
-		public RegisterAttribute(string name) { Name = name; }
-		public RegisterAttribute(string name, string signature, string connector) : this(name) { }
+		public RegisterAttribute(string name) { }
+		public RegisterAttribute(string name, string signature, string connector) { }
 
-		public string Name { get; }
 		public bool DoNotGenerateAcw { get; set; }
 	}
 

@@ -124,11 +124,13 @@ namespace Launcher
 			if (verb != "click")
 				throw new ArgumentException("not a tap: " + verb);
 			int id = Application.Context.Resources.GetIdentifier(idName, "id", Application.Context.PackageName);
+			if (id == 0)
+				throw new ArgumentException("no view id " + idName);
 			View row = Views(Host.Top.Window.DecorView).OfType<TextView>().FirstOrDefault(v => v.Text == rowText)
 				?? throw new ArgumentException($"no row shows \"{rowText}\"");
 			for (; row != null; row = row.Parent)
 			{
-				View target = Views(row).FirstOrDefault(v => v.Id == id && id != 0);
+				View target = Views(row).FirstOrDefault(v => v.Id == id);
 				if (target != null)
 				{
 					target.PerformClick();
@@ -154,8 +156,6 @@ namespace Launcher
 			public override void OperationStarted() => Interlocked.Increment(ref _operations);
 
 			public override void OperationCompleted() => Interlocked.Decrement(ref _operations);
-
-			public override SynchronizationContext CreateCopy() => this;
 
 			/// <summary>
 			/// Runs the next posted callback, waiting a little for one; false when none came.

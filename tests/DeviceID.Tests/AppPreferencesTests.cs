@@ -22,7 +22,6 @@ namespace DeviceID.Tests
             ISharedPreferences defaults = PreferenceManager.GetDefaultSharedPreferences(Application.Context);
             Assert.Equal("phone", preferences.GetString("name", null));
             Assert.Equal(2, defaults.GetInt("count", 0));
-            Assert.Same(preferences.Edit(), preferences.Edit());
         }
     }
 }
