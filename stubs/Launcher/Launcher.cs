@@ -53,6 +53,7 @@ namespace Launcher
 				Host.RegisterPackages(new[] { app }.Concat(app.GetReferencedAssemblies().Select(Assembly.Load)));
 				Type mainLauncher = app.GetTypes().Single(t => t.GetCustomAttribute<ActivityAttribute>()?.MainLauncher == true);
 				_app.Value = _appRun = new object();
+				Interlocked.Exchange(ref _appThreads, 0);
 				Application.Context.StartActivity(new Intent(Application.Context, mainLauncher));
 
 				var pending = new Queue<string>(taps);
@@ -77,14 +78,15 @@ namespace Launcher
 			}
 			finally
 			{
-				_app.Value = null;
+				_app.Value = _appRun = null;
 				SynchronizationContext.SetSynchronizationContext(previous);
 			}
 		}
 
 		/// <summary>
 		/// Counts the other threads that run the app's work: what the app starts (tasks, timers)
-		/// carries the execution context of this run, so a thread enters and leaves it.
+		/// carries the execution context of this run, so a thread enters and leaves it. Work left
+		/// from an earlier run carries another context and isn't counted.
 		/// </summary>
 		private static void OnAppContextChanged(AsyncLocalValueChangedArgs<object> change)
 		{
