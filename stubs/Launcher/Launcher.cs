@@ -57,21 +57,35 @@ namespace Launcher
 				Application.Context.StartActivity(new Intent(Application.Context, mainLauncher));
 
 				var pending = new Queue<string>(taps);
+				bool quiet = false;
 				while (true)
 				{
 					if (looper.RunOne() || !looper.Settled)
+					{
+						quiet = false;
 						continue;
+					}
 					if (Host.ScreenChanged)
 					{
 						Host.ScreenChanged = false;
 						PrintScreen(print);
 					}
 					if (Host.Dialogs.TryDequeue(out Action answer))
+					{
 						answer();
-					else if (Volatile.Read(ref _appThreads) > 0 || ThreadPool.PendingWorkItemCount > 0 || !looper.Settled)
-						continue;
+						quiet = false;
+					}
+					else if (Volatile.Read(ref _appThreads) > 0 || ThreadPool.PendingWorkItemCount > 0)
+						quiet = false;
+					// The app is idle once it stays so through one more wait: a task that has ended
+					// posts its continuation just after its thread leaves the app's context.
+					else if (!quiet)
+						quiet = true;
 					else if (pending.Count > 0)
+					{
 						Click(pending.Dequeue(), pending.Dequeue(), pending.Dequeue());
+						quiet = false;
+					}
 					else
 						break;
 				}

@@ -24,7 +24,9 @@ namespace DeviceID.Tests
 
             Assert.Equal(new[] { "activity: OpenGLActivity", "screen: OpenGLActivity", "finish: OpenGLActivity", "activity: MainActivity" },
                 lines.Where(l => l.StartsWith("activity:") || l.StartsWith("finish:") || l == "screen: OpenGLActivity"));
-            Assert.True(times[lines.IndexOf("finish: OpenGLActivity")] >= TimeSpan.FromSeconds(1.8));
+            // The splash's 1.8 s timer counts whole milliseconds of the system tick, which the
+            // stopwatch can see a little short.
+            Assert.True(times[lines.IndexOf("finish: OpenGLActivity")] - times[0] >= TimeSpan.FromSeconds(1.79));
             ISharedPreferences gpu = Application.Context.GetSharedPreferences("GPUINFO", FileCreationMode.Private);
             Assert.Equal("Adreno (TM) 630", gpu.GetString("GLRENDERER", null));
             Assert.Equal("Qualcomm", gpu.GetString("GLVENDOR", null));
