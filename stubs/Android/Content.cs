@@ -343,7 +343,14 @@ namespace Android.Content.PM
 		/// <summary>
 		/// ro.opengles.version holds the major version in its upper 16 bits, the minor in the lower.
 		/// </summary>
-		public string GlEsVersion => $"{Device.Int("ro.opengles.version") >> 16}.{Device.Int("ro.opengles.version") & 0xffff}";
+		public string GlEsVersion
+		{
+			get
+			{
+				int version = Device.Int("ro.opengles.version");
+				return $"{version >> 16}.{version & 0xffff}";
+			}
+		}
 	}
 }
 

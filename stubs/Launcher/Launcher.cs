@@ -112,22 +112,13 @@ namespace Launcher
 				Interlocked.Decrement(ref _appThreads);
 		}
 
-		private static IEnumerable<View> Views(View view)
-		{
-			yield return view;
-			if (view is ViewGroup group)
-				for (int i = 0; i < group.ChildCount; i++)
-					foreach (View child in Views(group.GetChildAt(i)))
-						yield return child;
-		}
-
 		private static void PrintScreen(Action<string> print)
 		{
 			Activity top = Host.Top;
 			if (top == null)
 				return;
 			print("screen: " + top.GetType().Name);
-			foreach (TextView view in Views(top.Window.DecorView).OfType<TextView>())
+			foreach (TextView view in top.Window.DecorView.Tree().OfType<TextView>())
 				print(view.Text);
 		}
 
@@ -142,11 +133,11 @@ namespace Launcher
 			int id = Application.Context.Resources.GetIdentifier(idName, "id", Application.Context.PackageName);
 			if (id == 0)
 				throw new ArgumentException("no view id " + idName);
-			View row = Views(Host.Top.Window.DecorView).OfType<TextView>().FirstOrDefault(v => v.Text == rowText)
+			View row = Host.Top.Window.DecorView.Tree().OfType<TextView>().FirstOrDefault(v => v.Text == rowText)
 				?? throw new ArgumentException($"no row shows \"{rowText}\"");
 			for (; row != null; row = row.Parent)
 			{
-				View target = Views(row).FirstOrDefault(v => v.Id == id);
+				View target = row.Tree().FirstOrDefault(v => v.Id == id);
 				if (target != null)
 				{
 					target.PerformClick();
