@@ -729,6 +729,7 @@ namespace DeviceID
             // read.
             if (!cursor.MoveToFirst() || cursor.Count < 1)
             {
+                cursor.Close();
                 return Localization.Instance().GetStringLocal(LocalString.UNKNOWNERROR);
             }
 
@@ -742,6 +743,10 @@ namespace DeviceID
             {
 
                 return Localization.Instance().GetStringLocal(LocalString.UNKNOWNERROR);
+            }
+            finally
+            {
+                cursor.Close();
             }
         }
 

@@ -442,6 +442,7 @@ namespace Android.Database
 		int Count { get; }
 		bool MoveToFirst();
 		string GetString(int columnIndex);
+		void Close();
 	}
 
 	public class MatrixCursor : Java.Lang.Object, ICursor
@@ -460,6 +461,9 @@ namespace Android.Database
 		}
 
 		public string GetString(int columnIndex) => _rows[_position][columnIndex];
+
+		// The rows live in memory, so closing has nothing to release.
+		public void Close() { }
 	}
 }
 
