@@ -84,25 +84,25 @@ namespace Android.Runtime
 
 		public static IntPtr NewString(string text) => NewRef(text);
 
-		public static string GetString(IntPtr handle, JniHandleOwnership transfer)
+		/// <summary>
+		/// The object behind the handle; a transferred local reference is released.
+		/// </summary>
+		internal static object Get(IntPtr handle, JniHandleOwnership transfer)
 		{
-			var text = (string)Get(handle);
+			object value = Get(handle);
 			if (transfer == JniHandleOwnership.TransferLocalRef)
 				DeleteLocalRef(handle);
-			return text;
+			return value;
 		}
+
+		public static string GetString(IntPtr handle, JniHandleOwnership transfer) => (string)Get(handle, transfer);
 
 		public static IntPtr ToLocalJniHandle(IJavaObject value) => value == null ? IntPtr.Zero : NewRef(Get(value.Handle));
 
 		public static IntPtr NewArray(byte[] array) => NewRef(array?.Clone());
 
 		public static Array GetArray(IntPtr handle, JniHandleOwnership transfer, Type elementType)
-		{
-			var array = (Array)Get(handle);
-			if (transfer == JniHandleOwnership.TransferLocalRef)
-				DeleteLocalRef(handle);
-			return (Array)array?.Clone();
-		}
+			=> (Array)((Array)Get(handle, transfer))?.Clone();
 
 		public static void CopyArray(byte[] source, IntPtr destination) => source.CopyTo((byte[])Get(destination), 0);
 
@@ -113,20 +113,12 @@ namespace Android.Runtime
 	{
 		public static IList<T> FromJniHandle(IntPtr handle, JniHandleOwnership transfer)
 		{
-			var list = (IList)Get(handle, transfer);
+			var list = (IList)JNIEnv.Get(handle, transfer);
 			return list?.Cast<object>().Select(item => Java.Lang.Object.GetObject<T>(JNIEnv.NewRef(item), JniHandleOwnership.TransferLocalRef)).ToList();
 		}
 
 		public static IntPtr ToLocalJniHandle(IList<T> items)
 			=> JNIEnv.NewRef(items?.Select(item => item is IJavaObject peer ? JNIEnv.Get(peer.Handle) : item).ToList());
-
-		private static object Get(IntPtr handle, JniHandleOwnership transfer)
-		{
-			object value = JNIEnv.Get(handle);
-			if (transfer == JniHandleOwnership.TransferLocalRef)
-				JNIEnv.DeleteLocalRef(handle);
-			return value;
-		}
 	}
 
 	/// <summary>
