@@ -164,7 +164,7 @@ namespace Android.Content
 		{
 			if (uri.ToString() != "content://com.google.android.gsf.gservices" || Device.Get("gms.available") != "true")
 				return null;
-			return new MatrixCursor(selectionArgs.Where(key => Device.Get("gsf." + key) != null).Select(key => new[] { key, Device.Get("gsf." + key) }).ToList());
+			return new MatrixCursor(selectionArgs.Select(key => new[] { key, Device.Get("gsf." + key) }).Where(row => row[1] != null).ToList());
 		}
 	}
 

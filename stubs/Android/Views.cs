@@ -164,7 +164,7 @@ namespace Android.Util
 			WidthPixels = Device.Int("display.width");
 			HeightPixels = Device.Int("display.height");
 			DensityDpi = (DisplayMetricsDensity)Device.Int("display.dpi");
-			Density = Device.Int("display.dpi") / 160f;
+			Density = (int)DensityDpi / 160f;
 			Xdpi = Device.Float("display.xdpi");
 			Ydpi = Device.Float("display.ydpi");
 		}
