@@ -66,7 +66,7 @@ namespace DeviceID
             if (IsTenAndPermissionDenied())
                 return false;
 
-            if ((int)Build.VERSION.SdkInt >= 22)
+            if (Build.VERSION.SdkInt >= BuildVersionCodes.LollipopMr1)
             {
                 // Slot 1 is the second slot (slots are zero-based). A device counts as dual-SIM if
                 // that slot has a SIM, or if it reports an IMEI for slot 1. The IMEI is only
@@ -82,7 +82,7 @@ namespace DeviceID
             // Levels above 28 are Android 10 and later. There, a denied ReadPrivilegedPhoneState
             // means the identifier calls that follow are reported as "not available" rather than
             // attempted.
-            if ((int)Build.VERSION.SdkInt > 28)
+            if (Build.VERSION.SdkInt > BuildVersionCodes.P)
             {
                 if (ContextCompat.CheckSelfPermission(_context, Manifest.Permission.ReadPrivilegedPhoneState) == Permission.Denied)
                 {
@@ -107,7 +107,7 @@ namespace DeviceID
             // From API 26 the serial comes from Build.GetSerial(); earlier levels read the static
             // Build.Serial field. Either way Build.Unknown is mapped to the localized "not
             // available" text.
-            if ((int)Build.VERSION.SdkInt >= 26)
+            if (Build.VERSION.SdkInt >= BuildVersionCodes.O)
             {
                 serial = Build.GetSerial();
                 return serial != Build.Unknown ? serial : Localization.Instance().GetStringLocal(LocalString.NOTAVAILABLE);
@@ -200,12 +200,12 @@ namespace DeviceID
         {
             float xdpi = 0;
             float ydpi = 0;
-            if ((int)Build.VERSION.SdkInt < 17)
+            if (Build.VERSION.SdkInt < BuildVersionCodes.JellyBeanMr1)
             {
                 xdpi = _context.Resources.DisplayMetrics.Xdpi;
                 ydpi = _context.Resources.DisplayMetrics.Ydpi;
             }
-            else if ((int)Build.VERSION.SdkInt >= 17)
+            else if (Build.VERSION.SdkInt >= BuildVersionCodes.JellyBeanMr1)
             {
                 DisplayMetrics realDisplayMetrics = new DisplayMetrics();
                 display.GetRealMetrics(realDisplayMetrics);
@@ -224,7 +224,7 @@ namespace DeviceID
             // Before API 17 there is no GetRealMetrics, so the raw size is read through reflection
             // on the hidden getRawWidth/getRawHeight methods. If that fails, it falls back to the
             // metrics size, which can leave out system decoration.
-            if ((int)Build.VERSION.SdkInt < 17)
+            if (Build.VERSION.SdkInt < BuildVersionCodes.JellyBeanMr1)
             {
                 try
                 {
@@ -241,7 +241,7 @@ namespace DeviceID
                     height = dm.HeightPixels;
                 }
             }
-            else if ((int)Build.VERSION.SdkInt >= 17)
+            else if (Build.VERSION.SdkInt >= BuildVersionCodes.JellyBeanMr1)
             {
                 DisplayMetrics realDisplayMetrics = new DisplayMetrics();
                 display.GetRealMetrics(realDisplayMetrics);
@@ -259,7 +259,7 @@ namespace DeviceID
         {
             int width = 0;
             int height = 0;
-            if ((int)Build.VERSION.SdkInt < 17)
+            if (Build.VERSION.SdkInt < BuildVersionCodes.JellyBeanMr1)
             {
                 try
                 {
@@ -276,7 +276,7 @@ namespace DeviceID
                     height = dm.HeightPixels;
                 }
             }
-            else if ((int)Build.VERSION.SdkInt >= 17)
+            else if (Build.VERSION.SdkInt >= BuildVersionCodes.JellyBeanMr1)
             {
                 DisplayMetrics realDisplayMetrics = new DisplayMetrics();
                 display.GetRealMetrics(realDisplayMetrics);
@@ -313,7 +313,7 @@ namespace DeviceID
         {
             // The checks run from most to fewest touch points, so the first feature found decides
             // the label. Reordering them would under-report jazzhand devices as 2-point.
-            if ((int)Build.VERSION.SdkInt >= 9 && _context.PackageManager.HasSystemFeature(PackageManager.FeatureTouchscreenMultitouchJazzhand))
+            if (Build.VERSION.SdkInt >= BuildVersionCodes.Gingerbread && _context.PackageManager.HasSystemFeature(PackageManager.FeatureTouchscreenMultitouchJazzhand))
             {
                 return "5+ " + Localization.Instance().GetStringLocal(LocalString.POINTS);
             }
@@ -385,7 +385,7 @@ namespace DeviceID
         private string GetSupportABIS()
         {
             string abis = string.Empty;
-            if ((int)Build.VERSION.SdkInt >= 21)
+            if (Build.VERSION.SdkInt >= BuildVersionCodes.Lollipop)
             {
                 // Supported32BitAbis and Supported64BitAbis exist only from API 21. A 32-bit-only
                 // device shows just the 32 line, and the 64 line always starts with a newline.
@@ -478,7 +478,7 @@ namespace DeviceID
         {
             // A device is 64-bit only when it lists at least one 64-bit ABI. Before API 21 it is
             // always reported as 32-bit.
-            if ((int)Build.VERSION.SdkInt >= 21 && Build.Supported64BitAbis.Count > 0)
+            if (Build.VERSION.SdkInt >= BuildVersionCodes.Lollipop && Build.Supported64BitAbis.Count > 0)
             {
                 return "64-bit";
             }
@@ -487,7 +487,7 @@ namespace DeviceID
 
         private string GetGlVersion()
         {
-            if ((int)Build.VERSION.SdkInt >= 18)
+            if (Build.VERSION.SdkInt >= BuildVersionCodes.JellyBeanMr2)
             {
                 var activityManager = (ActivityManager)_context.GetSystemService(Context.ActivityService);
                 var configurationInfo = activityManager.DeviceConfigurationInfo;

@@ -10,7 +10,16 @@ namespace Android.OS
 {
 	public class Bundle : Java.Lang.Object { }
 
-	public enum BuildVersionCodes { }
+	public enum BuildVersionCodes
+	{
+		Gingerbread = 9,
+		JellyBeanMr1 = 17,
+		JellyBeanMr2 = 18,
+		Lollipop = 21,
+		LollipopMr1 = 22,
+		O = 26,
+		P = 28,
+	}
 
 	public enum ThreadPriority
 	{
