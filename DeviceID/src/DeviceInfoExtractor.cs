@@ -824,10 +824,10 @@ namespace DeviceID
 
         public async Task<string> GetIP()
         {
-            string ipv4 = Com.Garvidor.Androidinfo.DeviceInfo.GetDeviceNetworkIp(_context);
-            // A loopback address means the device has no network address, so it is shown as "not
-            // available".
-            if (ipv4 == "127.0.0.1")
+            string ipv4 = DeviceInfo.GetDeviceNetworkIp(_context);
+            // The library's NoNetwork (the loopback address) means the device has no network
+            // address, so it is shown as "not available".
+            if (ipv4 == DeviceInfo.NoNetwork)
             {
                 return Localization.Instance().GetStringLocal(LocalString.NOTAVAILABLE);
             }
