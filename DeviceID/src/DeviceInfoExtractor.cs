@@ -451,7 +451,7 @@ namespace DeviceID
                         buf.Append(line);
                     }
                     fileReader.Close();
-                    return buf.ToString().ToUpper(); ;
+                    return buf.ToString().ToUpper();
                 }
                 catch (IOException)
                 {
