@@ -340,16 +340,17 @@ namespace DeviceID
         public async Task<string> SoCInfo()
         {
             string info = string.Empty;
-            // Both values are fetched once here to decide which parts of the model line are
-            // present. The first branch fetches them again, which gives the same strings.
-            string gpuVendor = GetGpuInfo(LocalString.GLVENDOR); string soc = GetSOCModel();
+            // Both values are fetched once here and decide which parts of the model line are
+            // present.
+            string gpuVendor = GetGpuInfo(LocalString.GLVENDOR);
+            string soc = GetSOCModel();
             string notAvailable = Localization.Instance().GetStringLocal(LocalString.NOTAVAILABLE);
             // The comparison is against the localized "not available" text, because both helpers
             // return exactly that string when they have no data. If neither value is known, the
             // model line is left out.
             if (gpuVendor != notAvailable && soc != notAvailable)
             {
-                info += Localization.Instance().GetStringLocal(LocalString.MODEL) + ": " + GetGpuInfo(LocalString.GLVENDOR) + " " + GetSOCModel() + "\n\n";
+                info += Localization.Instance().GetStringLocal(LocalString.MODEL) + ": " + gpuVendor + " " + soc + "\n\n";
             }
             else if (gpuVendor != notAvailable)
             {
