@@ -503,21 +503,21 @@ namespace DeviceID
         {
             // The three checks short-circuit, so the costlier file probes and process launch run
             // only when the earlier checks find nothing.
-            if (CheckRootMethod1() || CheckRootMethod2() || CheckRootMethod3())
+            if (CheckTestKeys() || CheckSuPaths() || CheckWhichSu())
             {
                 return Localization.Instance().GetStringLocal(LocalString.YES);
             }
             return Localization.Instance().GetStringLocal(LocalString.NO);
         }
 
-        private bool CheckRootMethod1()
+        private bool CheckTestKeys()
         {
             string buildTags = Build.Tags;
             // A test-keys build tag means the system image was not signed with release keys.
             return buildTags != null && buildTags.Contains("test-keys");
         }
 
-        private bool CheckRootMethod2()
+        private bool CheckSuPaths()
         {
             string[] paths = { "/system/app/Superuser.apk", "/sbin/su", "/system/bin/su", "/system/xbin/su",
                 "/data/local/xbin/su", "/data/local/bin/su", "/system/sd/xbin/su",
@@ -529,7 +529,7 @@ namespace DeviceID
             return false;
         }
 
-        private bool CheckRootMethod3()
+        private bool CheckWhichSu()
         {
             Java.Lang.Process process = null;
             try
