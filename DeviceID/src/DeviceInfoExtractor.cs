@@ -835,7 +835,7 @@ namespace DeviceID
             return ipv4;
         }
 
-        public async Task<string> GetDeviceId()
+        public async Task<string> GetAndroidId()
         {
             return Settings.Secure.GetString(_context.ContentResolver, Settings.Secure.AndroidId);
         }

@@ -54,7 +54,7 @@ namespace DeviceID
 				}
 			}
 			AddItem(LocalString.HARDSERIAL, LocalString.HARDSERIALDESC, extractor.GetHardSerial);
-			AddItem(LocalString.ANDROIDID, LocalString.ANDROIDIDDESC, extractor.GetDeviceId);
+			AddItem(LocalString.ANDROIDID, LocalString.ANDROIDIDDESC, extractor.GetAndroidId);
 			AddItem(LocalString.GSFID, LocalString.GSFIDDESC, extractor.GetGsfAndroidId);
 			AddItem(LocalString.ADSID, LocalString.ADSIDDESC, extractor.GetAdsId);
 			AddItem(LocalString.ANDROIDVER, LocalString.ANDROIDVERDESC, extractor.GetAndroidVersionCode);
