@@ -44,8 +44,8 @@ namespace DeviceID
         {
             _activity = activity;
             _context = activity.ApplicationContext;
-            _telephonyManager = (TelephonyManager)_context.GetSystemService(Context.TelephonyService);
             // Retrieve a reference to an instance of TelephonyManager
+            _telephonyManager = (TelephonyManager)_context.GetSystemService(Context.TelephonyService);
             _prefs = _context.GetSharedPreferences(LocalString.GPUINFO, FileCreationMode.Private);
         }
 
